@@ -371,6 +371,80 @@ namespace DivaServer {
 			result.wMilliseconds = (ushort)dt.Millisecond;
 			return result; }
 
+		// --------------------------- native functions ----------------------------
+
+		/// <summary>Calls DIVA Server DLL function to set a global library parameter.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetInitParameter", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetInitParameter (InitParameterType Type, ref uint Value) ;
+
+		/// <summary>Calls DIVA Server DLL function to set a numeric device specific library parameter.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetDeviceInitParameter", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetDeviceInitParameter (uint LineDevice, DeviceInitParameterType Type, ref uint Value) ;
+
+		/// <summary>Calls DIVA Server DLL function to set a string device specific library parameter.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetDeviceInitParameter", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetDeviceInitParameter (uint LineDevice, DeviceInitParameterType Type, string Value) ;
+
+		/// <summary>Calls DIVA Server DLL function to register a standard callback as the event handler.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaRegister", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode RegisterCB (out IntPtr pHandle, EventMode Mode, EventCallback Callback, IntPtr Context, uint MaxConn, uint RxBuffers, uint MaxBufferSize) ;
+
+		/// <summary>Calls DIVA Server DLL function to register an extended callback as the event handler.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaRegister", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode RegisterCBEx (out IntPtr pHandle, EventMode Mode, EventCallbackEx Callback, IntPtr Context, uint MaxConn, uint RxBuffers, uint MaxBufferSize) ;
+
+		/// <summary>Calls DIVA Server DLL function to register a signal callback as the event handler.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaRegister", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode RegisterCBSignal (out IntPtr pHandle, EventMode Mode, EventCallbackSignal Callback, IntPtr Context, uint MaxConn, uint RxBuffers, uint MaxBufferSize) ;
+
+		/// <summary>Calls DIVA Server DLL function to register an OS event object as the event handler.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaRegister", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode Register (out IntPtr pHandle, EventMode Mode, IntPtr EventObject, IntPtr Context, uint MaxConn, uint RxBuffers, uint MaxBufferSize) ;
+
+		/// <summary>Calls DIVA Server DLL function to set a numeric call property.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetCallProperties", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetCallProperties (IntPtr hCall, CallPropertyType Type, ref uint Value, uint Size) ;
+
+		/// <summary>Calls DIVA Server DLL function to set a string call property.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetCallProperties", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetCallProperties (IntPtr hCall, CallPropertyType Type, string Value, uint Size) ;
+
+		/// <summary>Calls DIVA Server DLL function to set a binary call property.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSetCallProperties", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternSetCallProperties (IntPtr hCall, CallPropertyType Type, ref BinaryData Value, uint Size) ;
+
+		/// <summary>Calls DIVA Server DLL function to get a numeric call property.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaGetCallProperties", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternGetCallProperties (IntPtr hCall, CallPropertyType Type, out uint Value, uint Size) ;
+
+		/// <summary>Calls DIVA Server DLL function to send multiple voice buffers.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSendVoiceEx", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode SendVoiceEx (IntPtr hdCall, uint Count, IntPtr Descriptors, [MarshalAs (UnmanagedType.Bool )] bool bContinuous, uint MaxSeconds) ;
+
+		/// <summary>Calls DIVA Server DLL function to enable the answering machine detector.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaEnableAnsweringMachineDetector", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode EnableAnsweringMachineDetector (IntPtr hdCall, uint MaxInitialSilence, uint MinSpeakerTime, uint ExtraParameter) ;
+
+		/// <summary>Calls DIVA Server DLL function to add custom tone definitions.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaSpecifyCustomTone", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode SpecifyCustomTone (IntPtr hdCall, uint Type, uint Recurrences, uint Count, IntPtr Definitions) ;
+
+		/// <summary>Calls DIVA Server DLL function to get the call time statistics of a monitored call.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaMonitorGetCallProperties", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternMonitorGetCallProperties (IntPtr hdMonitor, IntPtr hCall, CallPropertyType Type, ref CallTimeStatistics pPropertyValue, uint Size) ;
+
+		/// <summary>Calls DIVA Server DLL function to get a SIP header value.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaGetSIPHeader", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternGetSIPHeader (IntPtr hdCall, IntPtr hMessage, string Name, StringBuilder Buffer, uint Size, out uint SizeNeeded) ;
+
+		/// <summary>Calls DIVA Server DLL function to get the speech recognition result.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaGetSpeechRecognizerResult", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternGetSpeechRecognizerResult (IntPtr hdCall, StringBuilder Buffer, out uint Size, out uint Confidence) ;
+
+		/// <summary>Calls DIVA Server DLL function to get a speech recognition result detail.</summary>
+		[ DllImport ("dssdk.dll", EntryPoint="DivaGetSpeechRecognizerResultDetails", CharSet=CharSet.Ansi )]
+		private static extern	ReturnCode InternGetSpeechRecognizerResultDetails (IntPtr hdCall, SpeechRecognizerResultType Type, StringBuilder Buffer, out uint Size) ;
+
 
 		/// <summary>Contains the message functions for manipulating DIVA-ISDN messages.
 		/// </summary>
