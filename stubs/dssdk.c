@@ -144,11 +144,16 @@ static record *add(int kind, uintptr_t key1, uintptr_t key2, const void *data, s
     return r;
 }
 
+static void forget(record *gone) {
+    record **p = &records;
+    while (*p != gone) p = &(*p)->next;
+    *p = gone->next;
+    free(gone);
+}
+
 static void put(int kind, uintptr_t key1, uintptr_t key2, const void *data, size_t size) {
-    record **p = &records, *r;
-    while ((r = *p))
-        if (r->kind == kind && r->key1 == key1 && r->key2 == key2) { *p = r->next; free(r); }
-        else p = &r->next;
+    record *old = find(kind, key1, key2);
+    if (old) forget(old);
     add(kind, key1, key2, data, size);
 }
 
@@ -396,15 +401,11 @@ unsigned DivaSms1DeleteCall(void *call) {
 }
 
 unsigned DivaSms1ReleaseMsgReceived(void *call, void *message) {
-    record **p = &records, *r;
+    record *r = find(MESSAGE, (uintptr_t)call, (uintptr_t)message);
     trace("DivaSms1ReleaseMsgReceived call=%p message=%p\n", call, message);
-    for (; (r = *p); p = &r->next)
-        if (r->kind == MESSAGE && r->key1 == (uintptr_t)call && r->key2 == (uintptr_t)message) {
-            *p = r->next;
-            free(r);
-            return SUCCESS;
-        }
-    return GEN_INV_CALL_HANDLE;
+    if (!r) return GEN_INV_CALL_HANDLE;
+    forget(r);
+    return SUCCESS;
 }
 
 static void sms_local_time(Time *t) {

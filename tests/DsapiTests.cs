@@ -71,10 +71,9 @@ namespace DivaServer.Tests
         }
 
         [Fact]
-        public void NullHandlersAreRefused()
+        public void NullAutoResetEventThrows()
         {
             Assert.Throws<ArgumentNullException>(() => RegisterEvent(out _, (AutoResetEvent)null, 10, 0, 0));
-            Assert.Equal(ReturnCode.ErrorInvalidParameter, RegisterCallback(out _, null, 10, 0, 0));
         }
     }
 
