@@ -960,13 +960,12 @@ namespace DivaServer
 
 
         /// <summary>
-        /// These stop-bit values equal V18ParityNo, V18ParityOdd and V18ParityEven bit for bit.
-        /// Once they are combined into one word, a stop-bit setting can't be told apart from a
-        /// parity setting by the value alone.
+        /// The stop-bit values sit above the parity bits, so a word that combines both keeps each
+        /// setting apart.
         /// </summary>
         V18StopBits1			= 0x00000000,// 1 stop bit
-        V18StopBits1_5			= 0x00000010,// 1.5 stop bits
-        V18StopBits2			= 0x00000020	// 2 stop bits   
+        V18StopBits1_5			= 0x00000100,// 1.5 stop bits
+        V18StopBits2			= 0x00000200	// 2 stop bits   
     }
 
     #endregion enum V18Framing

@@ -107,6 +107,16 @@ namespace DivaServer.Tests
         }
 
         [Fact]
+        public void V18FramingKeepsStopBitsApartFromParity()
+        {
+            IntPtr call = Native.NewCall();
+            var framing = V18Framing.V18DataBits8 | V18Framing.V18ParityNo | V18Framing.V18StopBits2;
+            SetCallProperties(call, CallPropertyType.V18AsyncFormatV21, (uint)framing);
+            GetCallProperties(call, CallPropertyType.V18AsyncFormatV21, out uint value);
+            Assert.NotEqual((uint)(V18Framing.V18DataBits8 | V18Framing.V18ParityEven), value);
+        }
+
+        [Fact]
         public void ReadingAPropertyNeverSetGivesNoData()
         {
             IntPtr call = Native.NewCall();
