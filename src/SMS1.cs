@@ -19,7 +19,7 @@ namespace DivaServer
            /// The native buffer holds 21 characters: up to 20 digits plus the terminating null. A
            /// longer string is cut off when marshalled.
            /// </summary>
-           [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20 + 1)]
+           [MarshalAs(UnmanagedType.ByValTStr, SizeConst = MAX_ADDRESS_FIELD + 1)]
             public string value;
          }
 
@@ -356,7 +356,7 @@ namespace DivaServer
            /// marshalled. A shorter array makes marshalling fail, so allocate new byte[184] before
            /// passing the struct.
            /// </summary>
-           [MarshalAs (UnmanagedType.ByValArray, SizeConst=184)]
+           [MarshalAs (UnmanagedType.ByValArray, SizeConst=MAX_DATA_LENGTH)]
            public byte[] data;
          }
          /// <summary>
