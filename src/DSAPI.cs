@@ -351,7 +351,7 @@ namespace DivaServer {
 		/// <returns>Converted time</returns>
 		public static DateTime ToDateTime( Time t ) {
 			// wDayOfWeek is ignored. Invalid field values throw ArgumentOutOfRangeException.
-			return new DateTime( (int)t.wYear, (int)t.wMonth, (int)t.wDay, (int)t.wHour, (int)t.wMinute, (int)t.wSecond, (int)t.wMilliseconds ); }
+			return new DateTime( t.wYear, t.wMonth, t.wDay, t.wHour, t.wMinute, t.wSecond, t.wMilliseconds ); }
 
 		/// <summary>
 		/// Converts <see cref="DateTime"/> notation to <see cref="Time"/>
@@ -537,52 +537,44 @@ namespace DivaServer {
 					case AppMsgType.SMS_IND:
 						// For SMS_IND, the PDU body starts 8 bytes in, after the message type word
 						// and the PDU type word at offset 4.
-						IntPtr pdu1 = new IntPtr(message.ToInt64() + 8);
+						IntPtr pdu = new IntPtr(message.ToInt64() + 8);
                         // The PDU type word at offset 4 selects which RX class the body is
                         // marshalled into.
                         uint type = (uint)Marshal.ReadInt32(new IntPtr(message.ToInt64() + 4));
                         switch((PDUType)type) {
 
                             case PDUType.COMMAND:
-                                object obj = Marshal.PtrToStructure(pdu1, typeof(RXCommandPDU));
-                                handler.OnCommand((RXCommandPDU)obj);
+                                handler.OnCommand((RXCommandPDU)Marshal.PtrToStructure(pdu, typeof(RXCommandPDU)));
                                 break;
 
                             case PDUType.SUBMIT:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXSubmitPDU));
-                                handler.OnSubmit((RXSubmitPDU)obj);
+                                handler.OnSubmit((RXSubmitPDU)Marshal.PtrToStructure(pdu, typeof(RXSubmitPDU)));
                                 break;
 
                             case PDUType.DELIVER:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXDeliverPDU));
-                                handler.OnDeliver((RXDeliverPDU)obj);
+                                handler.OnDeliver((RXDeliverPDU)Marshal.PtrToStructure(pdu, typeof(RXDeliverPDU)));
                                 break;
 
                             // Both submit report outcomes share RXReportPDU. The PDU type alone
                             // carries the positive or negative flag to the handler.
                             case PDUType.POS_SUBMIT_REP:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXReportPDU));
-                                handler.OnSubmitReport((RXReportPDU)obj, true);
+                                handler.OnSubmitReport((RXReportPDU)Marshal.PtrToStructure(pdu, typeof(RXReportPDU)), true);
                                 break;
 
                             case PDUType.NEG_SUBMIT_REP:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXReportPDU));
-                                handler.OnSubmitReport((RXReportPDU)obj, false);
+                                handler.OnSubmitReport((RXReportPDU)Marshal.PtrToStructure(pdu, typeof(RXReportPDU)), false);
                                 break;
 
                             case PDUType.POS_DELIVER_REP:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXReportPDU));
-                                handler.OnDeliverReport((RXReportPDU)obj, true);
+                                handler.OnDeliverReport((RXReportPDU)Marshal.PtrToStructure(pdu, typeof(RXReportPDU)), true);
                                 break;
 
                             case PDUType.NEG_DELIVER_REP:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXReportPDU));
-                                handler.OnDeliverReport((RXReportPDU)obj, false);
+                                handler.OnDeliverReport((RXReportPDU)Marshal.PtrToStructure(pdu, typeof(RXReportPDU)), false);
                                 break;
 
                             case PDUType.STATUS_REPORT:
-                                obj = Marshal.PtrToStructure(pdu1, typeof(RXStatRepPDU));
-                                handler.OnStatusReport((RXStatRepPDU)obj);
+                                handler.OnStatusReport((RXStatRepPDU)Marshal.PtrToStructure(pdu, typeof(RXStatRepPDU)));
                                 break;
 
                             // NOT_USED is accepted without a call to the handler, while undefined
